@@ -183,6 +183,69 @@ namespace BRARERO
         /// </summary>
         [System.Runtime.InteropServices.DllImport("oo2core_5_win64.dll")]
         private static extern int OodleLZ_Decompress(byte[] buffer, long bufferSize, byte[] outputBuffer, long outputBufferSize, uint a, uint b, ulong c, uint d, uint e, uint f, uint g, uint h, uint i, uint threadModule);
+
+        /// <summary>
+        /// Unpacks a chunk file into "name.pkg" beside the tool. After the 16-byte header comes one
+        /// 8-byte entry per chunk: bits 0-19 hold the compressed size, where 0 means 0x40000 raw
+        /// bytes, and bits 20-63 the chunk's offset. It runs on myThread3, so every failure ends in
+        /// a message here instead of escaping the thread.
+        /// </summary>
+        public void DecompressChunks文件(string path, bool 逐块日志)
+        {
+            try
+            {
+                using (BinaryReader reader = new BinaryReader(File.OpenRead(path)))
+                using (FileStream output = File.Create(AppDomain.CurrentDomain.BaseDirectory + Path.GetFileNameWithoutExtension(path) + ".pkg"))
+                {
+                    if (reader.ReadUInt32() != 0x00504D43)
+                    {
+                        throw new InvalidDataException("文件头不是chunk格式");
+                    }
+                    ProgressBarNow = 0;
+                    ProgressBarEnd = reader.ReadInt32();
+                    进度条ProgressBar.Maximum = ProgressBarEnd;
+                    进度日志TextBox.AppendText("开始解包：" + path + "\r\n");
+                    var chunk = new byte[0x40000];
+                    while (ProgressBarNow < ProgressBarEnd)
+                    {
+                        reader.BaseStream.Seek(0x10 + ProgressBarNow * 8, SeekOrigin.Begin);
+                        ulong entry = reader.ReadUInt64();
+                        int size = (int)(entry & 0xFFFFF);
+                        reader.BaseStream.Seek((long)(entry >> 20), SeekOrigin.Begin);
+                        if (size == 0)
+                        {
+                            //未压缩的块直接写入
+                            var raw = reader.ReadBytes(0x40000);
+                            output.Write(raw, 0, raw.Length);
+                        }
+                        else
+                        {
+                            int written = OodleLZ_Decompress(reader.ReadBytes(size), size, chunk, chunk.Length, 0, 0, 0, 0, 0, 0, 0, 0, 0, 3);
+                            if (written == 0)
+                            {
+                                throw new InvalidDataException("第" + ProgressBarNow + "块解压失败");
+                            }
+                            output.Write(chunk, 0, written);
+                        }
+                        if (逐块日志)
+                        {
+                            进度日志TextBox.AppendText("第" + ProgressBarNow + "块：" + (size == 0 ? "未压缩" : "压缩 " + size + " 字节") + "\r\n");
+                        }
+                        ProgressBarNow++;
+                        进度条ProgressBar.Value = ProgressBarNow;
+                        进度条label.Text = ProgressBarNow + "/" + ProgressBarEnd;
+                    }
+                    进度日志TextBox.AppendText("解包完成：" + output.Name + "\r\n");
+                }
+                解包Button.Enabled = true;
+                MessageBox.Show("解包完成！");
+            }
+            catch (Exception ex)
+            {
+                解包Button.Enabled = true;
+                MessageBox.Show("解包文件出错！" + " 错误：" + ex.Message);
+            }
+        }
         #endregion
         /// <summary>
         /// The form starts fully transparent (opacity 0). It turns off the cross-thread check so
@@ -204,6 +267,16 @@ namespace BRARERO
             进度条label.Location = new Point(5, 5);//调整label在ProgressBar上的位置（原点在ProgressBar的左上角）
             //
             进度日志TextBox.BackColor = Color.White;
+            //部件编号列表
+            for (int i = 1; i < 255; i++)
+            {
+                套装_comboBox.Items.Add(i.ToString());
+                头部_comboBox.Items.Add(i.ToString());
+                身体_comboBox.Items.Add(i.ToString());
+                手部_comboBox.Items.Add(i.ToString());
+                腰部_comboBox.Items.Add(i.ToString());
+                腿部_comboBox.Items.Add(i.ToString());
+            }
             _isRunning = true;
             _charDataPointer = 0;
             // 28 bytes is the length every ReadProcessMemory call into this buffer passes; the
