@@ -195,7 +195,7 @@ namespace BRARERO
             try
             {
                 using (BinaryReader reader = new BinaryReader(File.OpenRead(path)))
-                using (FileStream output = File.Create(AppDomain.CurrentDomain.BaseDirectory + Path.GetFileNameWithoutExtension(path) + ".pkg"))
+                using (FileStream output = File.Create(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileNameWithoutExtension(path) + ".pkg")))
                 {
                     if (reader.ReadUInt32() != 0x00504D43)
                     {
