@@ -79,7 +79,7 @@ namespace BRARERO
                 // non-zero.
                 if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 == HeadId)
                 {
-                    套装_comboBox.SelectedItem = HeadId;
+                    套装_comboBox.SelectedItem = HeadId.ToString();
                 }
                 else
                 {
@@ -662,7 +662,7 @@ namespace BRARERO
                         // average 0 is not above 0, so "0 初始状态" is chosen.
                         if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 == HeadId && HeadId!=0)
                         {
-                            套装_comboBox.SelectedItem = HeadId;
+                            套装_comboBox.SelectedItem = HeadId.ToString();
                         }
                         else
                         {
@@ -762,9 +762,9 @@ namespace BRARERO
                 NameBox.ShowDialog();
                 if (保存文件名.Trim() == "")
                 {
-                    // A blank or whitespace-only name falls back to the current date and time as
-                    // text.
-                    保存文件名 = DateTime.Now.ToString();
+                    // A blank or whitespace-only name falls back to a yyyyMMddHHmmss timestamp,
+                    // as the rename in 修改方案_Box_Click does.
+                    保存文件名 = DateTime.Now.ToString("yyyyMMddHHmmss");
                 }
 
                 string localFilePath = ProjectDirectory + @"\" + 保存文件名 + ".3dm";

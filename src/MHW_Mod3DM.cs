@@ -230,7 +230,7 @@ namespace BRARERO
 					// the 0 entry.
 					if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 == this.HeadId && this.HeadId != 0)
 					{
-						this.套装_comboBox.SelectedItem = this.HeadId;
+						this.套装_comboBox.SelectedItem = this.HeadId.ToString();
 					}
 					else if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 > 0)
 					{
@@ -486,7 +486,7 @@ namespace BRARERO
 					}
 					if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 == this.HeadId && this.HeadId != 0)
 					{
-						this.套装_comboBox.SelectedItem = this.HeadId;
+						this.套装_comboBox.SelectedItem = this.HeadId.ToString();
 					}
 					else if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 > 0)
 					{

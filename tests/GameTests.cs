@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -138,14 +139,15 @@ namespace BRARERO.Tests
         }
 
         [Fact]
-        public void GenderAboveOneIsWrittenAsFemale()
+        public void WritesClampAGenderAboveOneAndAnIdOf255OrMore()
         {
             using (var game = new Game(Set12))
             using (var window = new FormDriver())
             {
                 window.Load(1);
-                typeof(MHW).GetMethod("WriteGender", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(window.Form, new object[] { 2u });
-                Assert.Equal(0u, game.Slot(1)[5]);
+                typeof(MHW).GetMethod("WriteGender", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.Form, new object[] { 2u });
+                typeof(MHW).GetMethod("WriteLayeredArmor", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window.Form, new object[] { 1, 300u });
+                Assert.Equal(new uint[] { 12, uint.MaxValue, 12, 12, 12, 0 }, game.Slot(1));
             }
         }
 
