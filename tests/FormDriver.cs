@@ -182,9 +182,9 @@ namespace BRARERO.Tests
         public Game(params string[] slots)
         {
             var stubs = Path.GetFullPath(Path.Combine(FormDriver.BaseDirectory, "../../../../stubs"));
-            // Started in the background of a shell, so that Mono does not keep it as its own child
-            // and names it as it names any other running process.
-            var start = new ProcessStartInfo("/bin/sh", "-c \"" + Path.Combine(stubs, "steam.sh") + " " + SteamId + " " + string.Join(" ", slots) + " &\"")
+            // Started by a shell that waits for it, so that Mono does not keep it as its own child
+            // and names it as it names any other running process, and the shell reaps it.
+            var start = new ProcessStartInfo("/bin/sh", "-c \"" + Path.Combine(stubs, "steam.sh") + " " + SteamId + " " + string.Join(" ", slots) + " & wait\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
