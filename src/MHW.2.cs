@@ -72,18 +72,16 @@ namespace BRARERO
                         腿部_comboBox.SelectedItem = i;
                     }
                 }
-                // Integer average test. With IDs 12,12,12,12,12 the sum is 60 and 60/5 = 12 equals
-                // HeadId, so the set box is given HeadId. With 3,5,5,5,5 the average is 23/5 = 4,
-                // which is not 3 but is above 0, so the mix label is chosen. With all zeros the
-                // first branch is taken here, whereas the preset loader also requires HeadId to be
-                // non-zero.
-                if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 == HeadId)
+                // With IDs 12,12,12,12,12 all five equal a non-zero HeadId, so the set box is given
+                // HeadId. With 3,5,5,5,5 they differ and the sum is above 0, so the mix label is
+                // chosen. All zeros choose "0 初始状态", as the preset loader does.
+                if (HeadId == BodyId && HeadId == ArmsId && HeadId == WaistId && HeadId == LegsId && HeadId != 0)
                 {
                     套装_comboBox.SelectedItem = HeadId.ToString();
                 }
                 else
                 {
-                    if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 > 0)
+                    if (HeadId + BodyId + ArmsId + WaistId + LegsId > 0)
                     {
                         套装_comboBox.SelectedItem = "-1 混搭无套装";
                     }
@@ -658,15 +656,15 @@ namespace BRARERO
                             }
                         }
 
-                        // Unlike revert, an all-zero preset fails the HeadId != 0 test here; its
-                        // average 0 is not above 0, so "0 初始状态" is chosen.
-                        if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 == HeadId && HeadId!=0)
+                        // An all-zero preset fails the HeadId != 0 test here; its sum 0 is not
+                        // above 0, so "0 初始状态" is chosen.
+                        if (HeadId == BodyId && HeadId == ArmsId && HeadId == WaistId && HeadId == LegsId && HeadId!=0)
                         {
                             套装_comboBox.SelectedItem = HeadId.ToString();
                         }
                         else
                         {
-                            if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 > 0)
+                            if (HeadId + BodyId + ArmsId + WaistId + LegsId > 0)
                             {
                                 套装_comboBox.SelectedItem = "-1 混搭无套装";
                             }

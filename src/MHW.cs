@@ -488,13 +488,12 @@ namespace BRARERO
                         性别_comboBox.SelectedIndex = Convert.ToInt32(Gender);
 
                         //根据数据与列表进行匹配
-                        if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 == HeadId && HeadId != 0)
+                        if (HeadId == BodyId && HeadId == ArmsId && HeadId == WaistId && HeadId == LegsId && HeadId != 0)
                         {
-                            // Set detection: when the integer average of the five IDs equals a
-                            // non-zero head ID, the set with that ID is picked (12,12,12,12,12
-                            // averages 12). Otherwise a positive average, as with 5,5,0,0,0 giving
-                            // 2, picks the mixed entry, and an average of 0 picks the
-                            // initial-state entry.
+                            // Set detection: when all five IDs equal a non-zero head ID, the set
+                            // with that ID is picked (12,12,12,12,12). Otherwise any non-zero
+                            // piece, as with 5,5,0,0,0, picks the mixed entry, and all zeros pick
+                            // the initial-state entry.
                             foreach (string s in 套装_comboBox.Items)
                             {
                                 if (s.Split(' ')[0] == HeadId.ToString())
@@ -503,7 +502,7 @@ namespace BRARERO
                                 }
                             }
                         }
-                        else if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 > 0)
+                        else if (HeadId + BodyId + ArmsId + WaistId + LegsId > 0)
                         {
                             //不齐全则为-1
                             套装_comboBox.SelectedItem = "-1 混搭无套装";
@@ -632,7 +631,7 @@ namespace BRARERO
                     }
                 }
                 //根据数据与列表进行匹配
-                if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 == HeadId && HeadId != 0)
+                if (HeadId == BodyId && HeadId == ArmsId && HeadId == WaistId && HeadId == LegsId && HeadId != 0)
                 {
                     foreach (string s in 套装_comboBox.Items)
                     {
@@ -642,7 +641,7 @@ namespace BRARERO
                         }
                     }
                 }
-                else if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 > 0)
+                else if (HeadId + BodyId + ArmsId + WaistId + LegsId > 0)
                 {
                     //不齐全则为-1
                     套装_comboBox.SelectedItem = "-1 混搭无套装";
@@ -686,7 +685,11 @@ namespace BRARERO
                 gender = 0;
             }
             var genderToWrite = new byte[] { (byte)gender };
-            Imports.WriteProcessMemory(_process.Handle, _charDataPointer + (CharDataLength * _selectedCharacterSlot) - 0x604DC, genderToWrite, 1, out var numBytesWritten);
+            // A failed write throws, so the caller shows its failure message instead of success.
+            if (!Imports.WriteProcessMemory(_process.Handle, _charDataPointer + (CharDataLength * _selectedCharacterSlot) - 0x604DC, genderToWrite, 1, out var numBytesWritten))
+            {
+                throw new System.ComponentModel.Win32Exception();
+            }
             //读出新的数据
             //检查
             var genderToRead = new byte[1];
@@ -711,13 +714,20 @@ namespace BRARERO
                 for (int i = 0; i < 5; i++)
                 {
                     var armorToWrite = BitConverter.GetBytes(armorChoice);
-                    Imports.WriteProcessMemory(_process.Handle, _charDataPointer + i * 4 + (CharDataLength * _selectedCharacterSlot), armorToWrite, sizeof(int), out var numBytesWritten);
+                    if (!Imports.WriteProcessMemory(_process.Handle, _charDataPointer + i * 4 + (CharDataLength * _selectedCharacterSlot), armorToWrite, sizeof(int), out var numBytesWritten))
+                    {
+                        throw new System.ComponentModel.Win32Exception();
+                    }
                 }
             }
             else
             {
                 var armorToWrite = BitConverter.GetBytes(armorChoice);
-                Imports.WriteProcessMemory(_process.Handle, _charDataPointer + slot * 4 + (CharDataLength * _selectedCharacterSlot), armorToWrite, sizeof(int), out var numBytesWritten); // numBytesWritten... is useless
+                // A failed write throws, as in WriteGender.
+                if (!Imports.WriteProcessMemory(_process.Handle, _charDataPointer + slot * 4 + (CharDataLength * _selectedCharacterSlot), armorToWrite, sizeof(int), out var numBytesWritten)) // numBytesWritten... is useless
+                {
+                    throw new System.ComponentModel.Win32Exception();
+                }
             }
             // Re-reads the slot's block after every write, so CharDataBuffer reflects what memory
             // now holds.
@@ -801,7 +811,7 @@ namespace BRARERO
             LegsId = int.TryParse(腿部_comboBox.SelectedItem.ToString().Split(' ')[0], out AllId) ? Convert.ToInt32(腿部_comboBox.SelectedItem.ToString().Split(' ')[0]) : 0;
 
             //根据数据与列表进行匹配
-            if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 == HeadId && HeadId != 0)
+            if (HeadId == BodyId && HeadId == ArmsId && HeadId == WaistId && HeadId == LegsId && HeadId != 0)
             {
                 // Same set detection as the loaders, run on the chosen pieces so the set box
                 // agrees with what is about to be written.
@@ -813,7 +823,7 @@ namespace BRARERO
                     }
                 }
             }
-            else if ((HeadId + BodyId + ArmsId + WaistId + LegsId) / 5 > 0)
+            else if (HeadId + BodyId + ArmsId + WaistId + LegsId > 0)
             {
                 //不齐全则为-1
                 套装_comboBox.SelectedItem = "-1 混搭无套装";

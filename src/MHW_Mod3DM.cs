@@ -224,15 +224,14 @@ namespace BRARERO
 							this.腿部_comboBox.SelectedItem = expression5;
 						}
 					}
-					// The suit entry is chosen by integer average. For 7,7,7,7,7 the sum is 35 and
-					// the average 7 equals HeadId, so the value 7 is selected. For 1,2,3,4,5 the
-					// average is 3, not 1, so the -1 entry is chosen. All zeros fall through to
-					// the 0 entry.
-					if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 == this.HeadId && this.HeadId != 0)
+					// The suit entry is chosen when all five IDs are equal. For 7,7,7,7,7 the
+					// value 7 is selected. For 1,2,3,4,5 the -1 entry is chosen. All zeros fall
+					// through to the 0 entry.
+					if (this.HeadId == this.BodyId && this.HeadId == this.ArmsId && this.HeadId == this.WaistId && this.HeadId == this.LegsId && this.HeadId != 0)
 					{
 						this.套装_comboBox.SelectedItem = this.HeadId.ToString();
 					}
-					else if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 > 0)
+					else if (this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId > 0)
 					{
 						this.套装_comboBox.SelectedItem = "-1 混搭无套装";
 					}
@@ -484,11 +483,11 @@ namespace BRARERO
 							this.腿部_comboBox.SelectedItem = expression5;
 						}
 					}
-					if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 == this.HeadId && this.HeadId != 0)
+					if (this.HeadId == this.BodyId && this.HeadId == this.ArmsId && this.HeadId == this.WaistId && this.HeadId == this.LegsId && this.HeadId != 0)
 					{
 						this.套装_comboBox.SelectedItem = this.HeadId.ToString();
 					}
-					else if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 > 0)
+					else if (this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId > 0)
 					{
 						this.套装_comboBox.SelectedItem = "-1 混搭无套装";
 					}
@@ -586,12 +585,12 @@ namespace BRARERO
 				}
 				// With every ID at 0, the sum and HeadId are both 0, so neither earlier branch
 				// matches and the 0 entry is always the one selected here.
-				if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 == this.HeadId && this.HeadId != 0)
+				if (this.HeadId == this.BodyId && this.HeadId == this.ArmsId && this.HeadId == this.WaistId && this.HeadId == this.LegsId && this.HeadId != 0)
 				{
 					this.套装_comboBox.SelectedItem = this.HeadId;
 					return;
 				}
-				if ((this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId) / 5 > 0)
+				if (this.HeadId + this.BodyId + this.ArmsId + this.WaistId + this.LegsId > 0)
 				{
 					this.套装_comboBox.SelectedItem = "-1 混搭无套装";
 					return;

@@ -98,7 +98,8 @@ namespace BRARERO
             if (ReadProcessMemory(m_Handle, address, bytes, bytes.Length, out bytesRead))
             {
                 var type = typeof(T);
-                     if (type == typeof(sbyte) || type == typeof(byte))  value = (T)(object)bytes[0];
+                     if (type == typeof(sbyte))                          value = (T)(object)(sbyte)bytes[0];
+                else if (type == typeof(byte))                           value = (T)(object)bytes[0];
                 else if (type == typeof(short))                          value = (T)(object)BitConverter.ToInt16(bytes, 0);
                 else if (type == typeof(ushort))                         value = (T)(object)BitConverter.ToUInt16(bytes, 0);
                 else if (type == typeof(int))                            value = (T)(object)BitConverter.ToInt32(bytes, 0);
@@ -236,15 +237,17 @@ namespace BRARERO
             for (int i = 0; i < search_len; i++)
                 search_bytes[i] = Convert.ToByte(signature.Substring(i * 2, 2), 16);
 
-            // Only starts whose whole pattern fits inside the 1 MB buffer are tested.
+            // Only starts whose whole pattern fits inside the chunk read are tested.
             var search_range = mem_size - search_len + 1;
             while ((ulong)curr.ToInt64() < (ulong)end.ToInt64())
             {
-                // A chunk whose read fails is skipped entirely, and the scan moves on to the next
+                // The last chunk is cut at the range's end, so its read does not run past it. A
+                // chunk whose read fails is skipped entirely, and the scan moves on to the next
                 // chunk.
-                if (ReadProcessMemory(m_Handle, curr, data, mem_size, out bytesRead))
+                var read_size = (int)Math.Min(mem_size, end.ToInt64() - curr.ToInt64());
+                if (ReadProcessMemory(m_Handle, curr, data, read_size, out bytesRead))
                 {
-                    for (int i = 0; i < search_range; i++)
+                    for (int i = 0; i < read_size - search_len + 1; i++)
                     {
                         bool found = true;
                         for (int j = 0; j < search_len; j++)

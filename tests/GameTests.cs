@@ -39,7 +39,7 @@ namespace BRARERO.Tests
         }
 
         [Fact]
-        public void ReloadChoosesAnotherSlotAndTheSetFollowsTheAverageRule()
+        public void ReloadChoosesAnotherSlotAndTheSetFollowsItsPieces()
         {
             using (var game = new Game(Set12, Mixed, None))
             using (var window = new FormDriver())
@@ -152,14 +152,33 @@ namespace BRARERO.Tests
         }
 
         [Fact]
-        public void FindAddressFailsWhereTheSignatureIsMissing()
+        public void FindAddressScansToTheModuleEndAndFailsWithoutTheSignature()
         {
-            using (var other = Process.Start(new ProcessStartInfo("sleep", "30") { UseShellExecute = false }))
+            using (var game = new Game(Set12))
             {
-                var args = new object[] { other, null };
-                Assert.False((bool)typeof(MHW).Assembly.GetType("BRARERO.MHWData").GetMethod("FindAddress").Invoke(null, args));
+                var process = Process.GetProcessesByName("MonsterHunterWorld").Single();
+                var image = File.ReadAllBytes(game.Image);
+                int signature = 0x100000 + 0x1D, tail = image.Length - 19;
+                Array.Copy(image, signature, image, tail, 19);
+                Array.Clear(image, signature, 19);
+                void Write() { using (var file = File.OpenWrite(game.Image)) file.Write(image, 0, image.Length); }
+                Write();
+                var args = new object[] { process, null };
+                var findAddress = typeof(MHW).Assembly.GetType("BRARERO.MHWData").GetMethod("FindAddress");
+                Assert.True((bool)findAddress.Invoke(null, args));
+                Assert.Equal((IntPtr)(0x140000000 + tail), args[1]);
+
+                // The signature's second byte, 0x8B, read back as a signed byte.
+                var memory = Activator.CreateInstance(typeof(MHW).Assembly.GetType("BRARERO.MHWmemory"), "MonsterHunterWorld");
+                memory.GetType().GetMethod("SetupProcess").Invoke(memory, new object[] { process });
+                var read = new object[] { (IntPtr)(0x140000000 + tail + 1), null };
+                Assert.True((bool)memory.GetType().GetMethods().Single(m => m.Name == "ReadValue" && m.IsGenericMethod).MakeGenericMethod(typeof(sbyte)).Invoke(memory, read));
+                Assert.Equal((sbyte)-117, read[1]);
+
+                Array.Clear(image, tail, 19);
+                Write();
+                Assert.False((bool)findAddress.Invoke(null, args));
                 Assert.Equal((IntPtr)0, args[1]);
-                other.Kill();
             }
         }
     }
