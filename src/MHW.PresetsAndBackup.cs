@@ -581,7 +581,7 @@ namespace BRARERO
                 {
                     return;
                 }
-                string fenxiang_textBox = string.Empty;
+                string fenxiangText = string.Empty;
                 // OpenOrCreate with read access; the dialog normally returns an existing path.
                 using (FileStream fs = new FileStream(localFilePath, FileMode.OpenOrCreate, FileAccess.Read))
                 {
@@ -592,13 +592,13 @@ namespace BRARERO
                         const int buffSize = 1024 * 1024 * 5;
                         var buffer = new byte[buffSize];
                         var size = fs.Read(buffer, 0, buffer.Length); ;
-                        fenxiang_textBox = System.Text.Encoding.Default.GetString(buffer, 0, size);
+                        fenxiangText = System.Text.Encoding.Default.GetString(buffer, 0, size);
                         fs.Dispose();
                         fs.Close();
 
                         // Undoes the outer layer by turning "mod" back into "=" and decoding
                         // base64, which gives text such as "12md33dm…md3".
-                        Byte[] bytes = Convert.FromBase64String(fenxiang_textBox.Replace("mod", "="));
+                        Byte[] bytes = Convert.FromBase64String(fenxiangText.Replace("mod", "="));
                         string base64 = System.Text.Encoding.Default.GetString(bytes);
                         // The digits before "md33dm" give the length of one inner copy; the first
                         // copy starts 6 characters after the marker. Text without the marker or
@@ -701,7 +701,7 @@ namespace BRARERO
         /// Static so the NameBox dialog can set the chosen name, which this form reads after the
         /// modal dialog closes.
         /// </summary>
-        public static string 保存文件名 { get => j; set => j = value; }
+        public static string 保存文件名 { get => _保存文件名; set => _保存文件名 = value; }
 
         /// <summary>
         /// Encodes the current slot selections exactly as sharing does, asks for a name, and writes

@@ -67,7 +67,7 @@ namespace BRARERO
 
         private readonly string ItemSetDirectory;//设置JSon路径
         /// <summary>
-        /// Created in Form1_Load when missing, so the folder already exists before any backup runs.
+        /// Created in MHW_Load when missing, so the folder already exists before any backup runs.
         /// </summary>
         private readonly string BackupDirectory = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"SaveFile";//存档备份
         /// <summary>
@@ -128,7 +128,7 @@ namespace BRARERO
         private Button 重新选择存档_button;
         private Label 状态_label;
         private Label label7;
-        private Panel HWM_panel1;
+        private Panel MHW_panel1;
         private Label label13;
         private PictureBox pictureBox2;
         private Label label2;
@@ -174,7 +174,7 @@ namespace BRARERO
         private Label 进度条label;
         private Label label19;
         private ComboBox 性别_comboBox;
-        static string j;
+        static string _保存文件名;
         #region 核心->拆包
         /// <summary>
         /// Native decompressor imported from oo2core_5_win64.dll; the DLL has to be found on the
@@ -290,7 +290,7 @@ namespace BRARERO
         /// editing, action and extras panels disabled until a game is loaded, then fills the image
         /// list view.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void MHW_Load(object sender, EventArgs e)
         {
             //查询是否有备份文件夹
             if (!Directory.Exists(BackupDirectory))
@@ -328,7 +328,7 @@ namespace BRARERO
             // Runs on a worker thread started by the load button; disabling the button and first
             // panel stops a second search from starting while this one waits.
             读取存档_Button.Enabled = false;
-            HWM_panel1.Enabled = false;
+            MHW_panel1.Enabled = false;
 
             //查找游戏进程
             try
@@ -354,7 +354,7 @@ namespace BRARERO
                                 if (!Imports.ReadProcessMemory(process.Handle, module.BaseAddress + NewSteamOffset, buffer, 4,out var numBytesRead))
                                 {
                                     读取存档_Button.Enabled = true;
-                                    HWM_panel1.Enabled = true;
+                                    MHW_panel1.Enabled = true;
                                     状态_label.Text = "请先登陆Steam后，打开游戏再试。";
                                 }
                                 else
@@ -411,7 +411,7 @@ namespace BRARERO
                     else
                     {
                         读取存档_Button.Enabled = true;
-                        HWM_panel1.Enabled = true;
+                        MHW_panel1.Enabled = true;
                         状态_label.Text = "未检测到游戏进程，请先运行《怪物猎人：世界》以后再试！";
                         return;
                     }

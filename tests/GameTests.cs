@@ -20,7 +20,7 @@ namespace BRARERO.Tests
                 window.Click("读取存档_Button");
                 window.Pump(() => window.Control<Label>("状态_label").Text.StartsWith("未检测到游戏进程"));
                 Assert.True(window.Control<Button>("读取存档_Button").Enabled);
-                Assert.True(window.Control<Panel>("HWM_panel1").Enabled);
+                Assert.True(window.Control<Panel>("MHW_panel1").Enabled);
             }
         }
 
