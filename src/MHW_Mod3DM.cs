@@ -79,14 +79,14 @@ namespace BRARERO
 					// length and the first copy.
 					byte[] bytes2 = Encoding.Default.GetBytes(str.Length + "md33dm" + str + str + str + str + "md3");
 					string s = Convert.ToBase64String(bytes2).Replace("=", "mod");
-					string text2 = this.ProjectDirectory + "\\" + text + ".3dm";
-					if (text2 == "")
+					string localFilePath = this.ProjectDirectory + "\\" + text + ".3dm";
+					if (localFilePath == "")
 					{
 						return;
 					}
 					// FileMode.Create truncates an existing preset, so a confirmed save replaces
 					// its old contents entirely.
-					using (FileStream fileStream = new FileStream(text2, FileMode.Create, FileAccess.Write))
+					using (FileStream fileStream = new FileStream(localFilePath, FileMode.Create, FileAccess.Write))
 					{
 						try
 						{
@@ -141,87 +141,87 @@ namespace BRARERO
 					fileStream.Dispose();
 					fileStream.Close();
 					byte[] bytes = Convert.FromBase64String(value.Replace("mod", "="));
-					string text2 = Encoding.Default.GetString(bytes);
+					string baseTxt = Encoding.Default.GetString(bytes);
 					// The text before md33dm is the inner string's length; in the 12-character
-					// example text3 is "12", and the 12 characters after the 6-character marker
+					// example baseLength is "12", and the 12 characters after the 6-character marker
 					// are the first copy of the inner Base64.
-					string text3 = text2.Substring(0, text2.IndexOf("md33dm"));
-					string s = text2.Substring(text2.IndexOf("md33dm") + 6, Convert.ToInt32(text3));
+					string baseLength = baseTxt.Substring(0, baseTxt.IndexOf("md33dm"));
+					string s = baseTxt.Substring(baseTxt.IndexOf("md33dm") + 6, Convert.ToInt32(baseLength));
 					byte[] bytes2 = Convert.FromBase64String(s.Replace("mod", "="));
-					string text4 = Encoding.Default.GetString(bytes2);
+					string code = Encoding.Default.GetString(bytes2);
 					// The decoded inner text must hold at least five '|'-separated integers; a
 					// missing field or a non-number throws and is reported by the catch.
-					this.HeadId = Convert.ToInt32(text4.Split(new char[]
+					this.HeadId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[0]);
-					this.BodyId = Convert.ToInt32(text4.Split(new char[]
+					this.BodyId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[1]);
-					this.ArmsId = Convert.ToInt32(text4.Split(new char[]
+					this.ArmsId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[2]);
-					this.WaistId = Convert.ToInt32(text4.Split(new char[]
+					this.WaistId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[3]);
-					this.LegsId = Convert.ToInt32(text4.Split(new char[]
+					this.LegsId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[4]);
 					// Every item whose leading token equals the ID is selected in turn, so if
 					// several match the last one stays selected; if none matches, the previous
 					// selection is left as it was.
-					foreach (string expression in this.头部_comboBox.Items)
+					foreach (string item in this.头部_comboBox.Items)
 					{
-						if (expression.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.HeadId.ToString())
 						{
-							this.头部_comboBox.SelectedItem = expression;
+							this.头部_comboBox.SelectedItem = item;
 						}
 					}
-					foreach (string expression2 in this.身体_comboBox.Items)
+					foreach (string item in this.身体_comboBox.Items)
 					{
-						if (expression2.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.BodyId.ToString())
 						{
-							this.身体_comboBox.SelectedItem = expression2;
+							this.身体_comboBox.SelectedItem = item;
 						}
 					}
-					foreach (string expression3 in this.手部_comboBox.Items)
+					foreach (string item in this.手部_comboBox.Items)
 					{
-						if (expression3.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.ArmsId.ToString())
 						{
-							this.手部_comboBox.SelectedItem = expression3;
+							this.手部_comboBox.SelectedItem = item;
 						}
 					}
-					foreach (string expression4 in this.腰部_comboBox.Items)
+					foreach (string item in this.腰部_comboBox.Items)
 					{
-						if (expression4.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.WaistId.ToString())
 						{
-							this.腰部_comboBox.SelectedItem = expression4;
+							this.腰部_comboBox.SelectedItem = item;
 						}
 					}
-					foreach (string expression5 in this.腿部_comboBox.Items)
+					foreach (string item in this.腿部_comboBox.Items)
 					{
-						if (expression5.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.LegsId.ToString())
 						{
-							this.腿部_comboBox.SelectedItem = expression5;
+							this.腿部_comboBox.SelectedItem = item;
 						}
 					}
 					// The suit entry is chosen when all five IDs are equal. For 7,7,7,7,7 the
@@ -305,40 +305,40 @@ namespace BRARERO
         /// </summary>
         private void 分享方案_Box_Click(object sender, EventArgs e)
 		{
-			int num = 0;
+			int parsed = 0;
 			try
 			{
-				int num2 = int.TryParse(this.头部_comboBox.SelectedItem.ToString().Split(new char[]
+				int headID = int.TryParse(this.头部_comboBox.SelectedItem.ToString().Split(new char[]
 				{
 					' '
-				})[0], out num) ? num : 0;
-				int num3 = int.TryParse(this.身体_comboBox.SelectedItem.ToString().Split(new char[]
+				})[0], out parsed) ? parsed : 0;
+				int bodyID = int.TryParse(this.身体_comboBox.SelectedItem.ToString().Split(new char[]
 				{
 					' '
-				})[0], out num) ? num : 0;
-				int num4 = int.TryParse(this.手部_comboBox.SelectedItem.ToString().Split(new char[]
+				})[0], out parsed) ? parsed : 0;
+				int armsID = int.TryParse(this.手部_comboBox.SelectedItem.ToString().Split(new char[]
 				{
 					' '
-				})[0], out num) ? num : 0;
-				int num5 = int.TryParse(this.腰部_comboBox.SelectedItem.ToString().Split(new char[]
+				})[0], out parsed) ? parsed : 0;
+				int waistID = int.TryParse(this.腰部_comboBox.SelectedItem.ToString().Split(new char[]
 				{
 					' '
-				})[0], out num) ? num : 0;
-				int num6 = int.TryParse(this.腿部_comboBox.SelectedItem.ToString().Split(new char[]
+				})[0], out parsed) ? parsed : 0;
+				int legsID = int.TryParse(this.腿部_comboBox.SelectedItem.ToString().Split(new char[]
 				{
 					' '
-				})[0], out num) ? num : 0;
+				})[0], out parsed) ? parsed : 0;
 				string arg = string.Concat(new string[]
 				{
-					num2.ToString(),
+					headID.ToString(),
 					"|",
-					num3.ToString(),
+					bodyID.ToString(),
 					"|",
-					num4.ToString(),
+					armsID.ToString(),
 					"|",
-					num5.ToString(),
+					waistID.ToString(),
 					"|",
-					num6.ToString()
+					legsID.ToString()
 				});
 				byte[] bytes = Encoding.Default.GetBytes(arg);
 				string str = Convert.ToBase64String(bytes).Replace("=", "mod");
@@ -408,79 +408,79 @@ namespace BRARERO
 					fileStream.Dispose();
 					fileStream.Close();
 					byte[] bytes = Convert.FromBase64String(value.Replace("mod", "="));
-					string text2 = Encoding.Default.GetString(bytes);
-					string text3 = text2.Substring(0, text2.IndexOf("md33dm"));
-					string s = text2.Substring(text2.IndexOf("md33dm") + 6, Convert.ToInt32(text3));
+					string baseTxt = Encoding.Default.GetString(bytes);
+					string baseLength = baseTxt.Substring(0, baseTxt.IndexOf("md33dm"));
+					string s = baseTxt.Substring(baseTxt.IndexOf("md33dm") + 6, Convert.ToInt32(baseLength));
 					byte[] bytes2 = Convert.FromBase64String(s.Replace("mod", "="));
-					string text4 = Encoding.Default.GetString(bytes2);
-					this.HeadId = Convert.ToInt32(text4.Split(new char[]
+					string code = Encoding.Default.GetString(bytes2);
+					this.HeadId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[0]);
-					this.BodyId = Convert.ToInt32(text4.Split(new char[]
+					this.BodyId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[1]);
-					this.ArmsId = Convert.ToInt32(text4.Split(new char[]
+					this.ArmsId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[2]);
-					this.WaistId = Convert.ToInt32(text4.Split(new char[]
+					this.WaistId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[3]);
-					this.LegsId = Convert.ToInt32(text4.Split(new char[]
+					this.LegsId = Convert.ToInt32(code.Split(new char[]
 					{
 						'|'
 					})[4]);
-					foreach (string expression in this.头部_comboBox.Items)
+					foreach (string item in this.头部_comboBox.Items)
 					{
-						if (expression.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.HeadId.ToString())
 						{
-							this.头部_comboBox.SelectedItem = expression;
+							this.头部_comboBox.SelectedItem = item;
 						}
 					}
-					foreach (string expression2 in this.身体_comboBox.Items)
+					foreach (string item in this.身体_comboBox.Items)
 					{
-						if (expression2.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.BodyId.ToString())
 						{
-							this.身体_comboBox.SelectedItem = expression2;
+							this.身体_comboBox.SelectedItem = item;
 						}
 					}
-					foreach (string expression3 in this.手部_comboBox.Items)
+					foreach (string item in this.手部_comboBox.Items)
 					{
-						if (expression3.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.ArmsId.ToString())
 						{
-							this.手部_comboBox.SelectedItem = expression3;
+							this.手部_comboBox.SelectedItem = item;
 						}
 					}
-					foreach (string expression4 in this.腰部_comboBox.Items)
+					foreach (string item in this.腰部_comboBox.Items)
 					{
-						if (expression4.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.WaistId.ToString())
 						{
-							this.腰部_comboBox.SelectedItem = expression4;
+							this.腰部_comboBox.SelectedItem = item;
 						}
 					}
-					foreach (string expression5 in this.腿部_comboBox.Items)
+					foreach (string item in this.腿部_comboBox.Items)
 					{
-						if (expression5.Split(new char[]
+						if (item.Split(new char[]
 						{
 							' '
 						})[0] == this.LegsId.ToString())
 						{
-							this.腿部_comboBox.SelectedItem = expression5;
+							this.腿部_comboBox.SelectedItem = item;
 						}
 					}
 					if (this.HeadId == this.BodyId && this.HeadId == this.ArmsId && this.HeadId == this.WaistId && this.HeadId == this.LegsId && this.HeadId != 0)
@@ -533,54 +533,54 @@ namespace BRARERO
 				this.ArmsId = 0;
 				this.WaistId = 0;
 				this.LegsId = 0;
-				foreach (string expression in this.头部_comboBox.Items)
+				foreach (string item in this.头部_comboBox.Items)
 				{
-					if (expression.Split(new char[]
+					if (item.Split(new char[]
 					{
 						' '
 					})[0] == this.HeadId.ToString())
 					{
-						this.头部_comboBox.SelectedItem = expression;
+						this.头部_comboBox.SelectedItem = item;
 					}
 				}
-				foreach (string expression2 in this.身体_comboBox.Items)
+				foreach (string item in this.身体_comboBox.Items)
 				{
-					if (expression2.Split(new char[]
+					if (item.Split(new char[]
 					{
 						' '
 					})[0] == this.BodyId.ToString())
 					{
-						this.身体_comboBox.SelectedItem = expression2;
+						this.身体_comboBox.SelectedItem = item;
 					}
 				}
-				foreach (string expression3 in this.手部_comboBox.Items)
+				foreach (string item in this.手部_comboBox.Items)
 				{
-					if (expression3.Split(new char[]
+					if (item.Split(new char[]
 					{
 						' '
 					})[0] == this.ArmsId.ToString())
 					{
-						this.手部_comboBox.SelectedItem = expression3;
+						this.手部_comboBox.SelectedItem = item;
 					}
 				}
-				foreach (string expression4 in this.腰部_comboBox.Items)
+				foreach (string item in this.腰部_comboBox.Items)
 				{
-					if (expression4.Split(new char[]
+					if (item.Split(new char[]
 					{
 						' '
 					})[0] == this.WaistId.ToString())
 					{
-						this.腰部_comboBox.SelectedItem = expression4;
+						this.腰部_comboBox.SelectedItem = item;
 					}
 				}
-				foreach (string expression5 in this.腿部_comboBox.Items)
+				foreach (string item in this.腿部_comboBox.Items)
 				{
-					if (expression5.Split(new char[]
+					if (item.Split(new char[]
 					{
 						' '
 					})[0] == this.LegsId.ToString())
 					{
-						this.腿部_comboBox.SelectedItem = expression5;
+						this.腿部_comboBox.SelectedItem = item;
 					}
 				}
 				// With every ID at 0, the sum and HeadId are both 0, so neither earlier branch
@@ -673,7 +673,7 @@ namespace BRARERO
 				// The path reaches the thread through ParameterizedThreadStart; exceptions thrown
 				// on that thread are not caught by this try/catch, which covers only the DLL
 				// check, the copy and the thread start.
-				ParameterizedThreadStart start = new ParameterizedThreadStart(this.exSart);
+				ParameterizedThreadStart start = new ParameterizedThreadStart(this.exStart);
 				this.myThread3 = new Thread(start);
 				this.myThread3.Start(path);
 			}
@@ -687,7 +687,7 @@ namespace BRARERO
 		/// Runs on myThread3; the argument is the string passed from 解包Button_Click, so ToString
 		/// returns it unchanged before it goes to DecompressChunks文件 with true.
 		/// </summary>
-		public void exSart(object path)
+		public void exStart(object path)
 		{
 			this.DecompressChunks文件(path.ToString() , true);
 		}
