@@ -249,8 +249,7 @@ namespace BRARERO
                 // Plain payload, for example "0|0|0|0|0" (9 characters), which base64 turns into
                 // 12 characters with no padding.
                 string str = HeadId + "|" + BodyId + "|" + ArmsId + "|" + WaistId + "|" + LegsId;
-                string strEncode = str;
-                Byte[] bytes = System.Text.Encoding.Default.GetBytes(strEncode);
+                Byte[] bytes = System.Text.Encoding.Default.GetBytes(str);
                 // Every "=" padding character becomes "mod"; the loader reverses this before
                 // decoding.
                 string base64 = Convert.ToBase64String(bytes).Replace("=", "mod");
@@ -258,13 +257,11 @@ namespace BRARERO
                 // text, then "md3". With the 12-character example this gives "12md33dm" + 48
                 // characters + "md3". The loader reads only the length and the first copy.
                 string baseTxt = base64.Length + "md33dm" + base64 + base64 + base64 + base64 + "md3";
-                string baseCode = baseTxt;
-                Byte[] bytesCode = System.Text.Encoding.Default.GetBytes(baseCode);
-                string baseCode2;
+                Byte[] bytesCode = System.Text.Encoding.Default.GetBytes(baseTxt);
 
                 // The whole layout is base64-encoded again with the same "=" to "mod"
                 // substitution, and that text is what the file holds.
-                baseCode2 = Convert.ToBase64String(bytesCode).Replace("=", "mod");
+                string baseCode2 = Convert.ToBase64String(bytesCode).Replace("=", "mod");
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Title = "选择方案保存的路径！";
                 // Default name is "MHW_" plus the account ID, for example "MHW_0" when no account
@@ -274,7 +271,7 @@ namespace BRARERO
                 sfd.Filter = "MHW方案| *.3dm";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    string localFilePath = sfd.FileName.ToString();
+                    string localFilePath = sfd.FileName;
                     if (localFilePath == "")
                     {
                         return;
@@ -576,7 +573,7 @@ namespace BRARERO
             sfd.Filter = "MHW方案| *.3dm";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                string localFilePath = sfd.FileName.ToString();
+                string localFilePath = sfd.FileName;
                 if (localFilePath == "")
                 {
                     return;
@@ -591,7 +588,7 @@ namespace BRARERO
                         // One Read of at most 5 MB is taken as the whole file text.
                         const int buffSize = 1024 * 1024 * 5;
                         var buffer = new byte[buffSize];
-                        var size = fs.Read(buffer, 0, buffer.Length); ;
+                        var size = fs.Read(buffer, 0, buffer.Length);
                         fenxiangText = System.Text.Encoding.Default.GetString(buffer, 0, size);
                         fs.Dispose();
                         fs.Close();
@@ -743,15 +740,11 @@ namespace BRARERO
                     LegsId = Convert.ToInt32(腿部_comboBox.SelectedItem.ToString().Split(' ')[0]);
 
                 string str = HeadId + "|" + BodyId + "|" + ArmsId + "|" + WaistId + "|" + LegsId;
-                string strEncode = str;
-                Byte[] bytes = System.Text.Encoding.Default.GetBytes(strEncode);
+                Byte[] bytes = System.Text.Encoding.Default.GetBytes(str);
                 string base64 = Convert.ToBase64String(bytes).Replace("=", "mod");
                 string baseTxt = base64.Length + "md33dm" + base64 + base64 + base64 + base64 + "md3";
-                string baseCode = baseTxt;
-                Byte[] bytesCode = System.Text.Encoding.Default.GetBytes(baseCode);
-                string baseCode2;
-
-                baseCode2 = Convert.ToBase64String(bytesCode).Replace("=", "mod");
+                Byte[] bytesCode = System.Text.Encoding.Default.GetBytes(baseTxt);
+                string baseCode2 = Convert.ToBase64String(bytesCode).Replace("=", "mod");
 
                 // Cleared before the dialog, so a leftover name from an earlier save is never
                 // reused.

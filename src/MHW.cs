@@ -53,11 +53,10 @@ namespace BRARERO
         /// (index 1) starts at _charDataPointer + 0x139F00 and the third at + 0x273E00.
         /// </summary>
         private const int CharDataLength = 0x139F00;
-        private const int SteamIDOffset = 0x3A018;
         /// <summary>
         /// Offset from the steam_api64.dll module base where Start reads the 4-byte user ID.
         /// </summary>
-        private const int NewSteamOffset = 0x3A018;
+        private const int SteamIDOffset = 0x3A018;
 
         /// <summary>
         /// Set only when the registry has a Steam path and SteamId is positive; it is the Steam
@@ -279,8 +278,8 @@ namespace BRARERO
             }
             _isRunning = true;
             _charDataPointer = 0;
-            // 28 bytes is the length every ReadProcessMemory call into this buffer passes; the
-            // five piece IDs sit at offsets 0x00, 0x04, 0x08, 0x0C and 0x10, and only the low byte
+            // Every ReadProcessMemory call into this buffer reads its whole length; the five
+            // piece IDs sit at offsets 0x00, 0x04, 0x08, 0x0C and 0x10, and only the low byte
             // of each is used.
             CharDataBuffer = new byte[28];
         }
@@ -351,7 +350,7 @@ namespace BRARERO
                             if (module.ModuleName.Equals("steam_api64.dll"))
                             {
                                 var buffer = new byte[4];
-                                if (!Imports.ReadProcessMemory(process.Handle, module.BaseAddress + NewSteamOffset, buffer, 4,out var numBytesRead))
+                                if (!Imports.ReadProcessMemory(process.Handle, module.BaseAddress + SteamIDOffset, buffer, 4,out var numBytesRead))
                                 {
                                     读取存档_Button.Enabled = true;
                                     MHW_panel1.Enabled = true;
@@ -570,8 +569,8 @@ namespace BRARERO
                     selectedCharacterSlot = 3;
                 }
                 _selectedCharacterSlot = selectedCharacterSlot - 1;
-                // Reads the chosen slot's 28-byte armour block into CharDataBuffer.
-                Imports.ReadProcessMemory(_process.Handle, _charDataPointer + CharDataLength * _selectedCharacterSlot, CharDataBuffer, 28, out var numBytesRead);
+                // Reads the chosen slot's armour block into CharDataBuffer.
+                Imports.ReadProcessMemory(_process.Handle, _charDataPointer + CharDataLength * _selectedCharacterSlot, CharDataBuffer, CharDataBuffer.Length, out var numBytesRead);
 
                 状态_label.Text = "已成功加载" + selectedCharacterSlot + "存档位数据，请在上方进行幻化！";
                 MHW_panel2.Enabled = false;
@@ -731,7 +730,7 @@ namespace BRARERO
             }
             // Re-reads the slot's block after every write, so CharDataBuffer reflects what memory
             // now holds.
-            Imports.ReadProcessMemory(_process.Handle, _charDataPointer + (CharDataLength * _selectedCharacterSlot), CharDataBuffer, 28, out var numBytesRead);
+            Imports.ReadProcessMemory(_process.Handle, _charDataPointer + (CharDataLength * _selectedCharacterSlot), CharDataBuffer, CharDataBuffer.Length, out var numBytesRead);
         }
         #endregion
         //---------------------------
@@ -767,7 +766,7 @@ namespace BRARERO
                 selectedCharacterSlot = 3;
             }
             _selectedCharacterSlot = selectedCharacterSlot - 1;
-            Imports.ReadProcessMemory(_process.Handle, _charDataPointer + CharDataLength * _selectedCharacterSlot, CharDataBuffer, 28, out var numBytesRead);
+            Imports.ReadProcessMemory(_process.Handle, _charDataPointer + CharDataLength * _selectedCharacterSlot, CharDataBuffer, CharDataBuffer.Length, out var numBytesRead);
             //性别读取部分
             var genderToRead = new byte[1];
             Imports.ReadProcessMemory(_process.Handle, _charDataPointer + (CharDataLength * _selectedCharacterSlot) - 0x604DC, genderToRead, 1, out numBytesRead);

@@ -629,7 +629,7 @@ namespace BRARERO
 					return;
 				}
 				FileInfo fileInfo = new FileInfo(openFileDialog.FileName);
-				if (fileInfo.Length < (long)10000)
+				if (fileInfo.Length < 10000)
 				{
 					MessageBox.Show("请选择正确的解包文件！");
 					return;
