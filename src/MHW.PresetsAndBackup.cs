@@ -357,12 +357,12 @@ namespace BRARERO
             }
             方案_listBox.Items.Clear();
             var directory = new DirectoryInfo(ProjectDirectory);
-            foreach (var reward in directory.GetFiles())
+            foreach (var file in directory.GetFiles())
             {
                 // Any extension containing "3dm" qualifies, and the shown name has ".3dm" removed.
-                if (reward.Extension.IndexOf("3dm") > -1)
+                if (file.Extension.IndexOf("3dm") > -1)
                 {
-                    方案_listBox.Items.Add(reward.Name.Replace(".3dm", ""));
+                    方案_listBox.Items.Add(file.Name.Replace(".3dm", ""));
                 }
             }
             // An empty folder leaves one placeholder line and disables the list so the placeholder
